@@ -1,0 +1,9 @@
+namespace ALMERO.SDK.Ambry
+{
+    public class Class1
+    {
+        public Class1()
+        {
+        }
+    }
+}
