@@ -16,7 +16,7 @@ namespace ALMERO.SDK.Ambry.Request
             {
                 var reponse = HttpHelper.GetFileRequest(url);
                 response.Content = reponse.Bytes;
-                response.BlobSize = "1";
+                response.BlobSize = reponse.Bytes.Length.ToString();
                 response.ContentType = reponse.ContentType;
                 response.Date = Convert.ToDateTime(reponse.Headers.Date.Value.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss"));
                 response.Stream = reponse.Stream;

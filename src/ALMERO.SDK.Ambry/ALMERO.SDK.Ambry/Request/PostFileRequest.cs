@@ -24,7 +24,7 @@ namespace ALMERO.SDK.Ambry.Request
                 var reponse = HttpHelper.PostWebRequest(url, FileContent, headers);
                 response.FilePath = reponse.Headers.Location.OriginalString;
                 response.AmbryId = reponse.Headers.Location.OriginalString.TrimStart('/');
-                response.ContentLength = "1";
+                response.ContentLength = FileContent.Length.ToString();
                 response.Date = Convert.ToDateTime(reponse.Headers.Date.Value.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss"));
                 response.AmbryCreationTime = Convert.ToDateTime(reponse.Headers.Date.Value.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss"));
                 response.Body = reponse.Result;
