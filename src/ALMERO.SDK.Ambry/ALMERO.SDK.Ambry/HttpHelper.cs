@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Text;
 
 namespace ALMERO.SDK.Ambry
 {
@@ -16,10 +15,7 @@ namespace ALMERO.SDK.Ambry
         public static HttpReponse PostWebRequest(string postUrl, byte[] content, Dictionary<string, string> headers = null)
         {
             HttpReponse reponse = new HttpReponse();
-            string responseContent = string.Empty;
-            var encoding = Encoding.UTF8;
-            var data = content;
-            var fileContent = new ByteArrayContent(data);
+            var fileContent = new ByteArrayContent(content);
             if (headers != null)
             {
                 foreach (var item in headers)
@@ -32,9 +28,8 @@ namespace ALMERO.SDK.Ambry
             {
                 throw new Exception("上传OSS失败");
             }
-            responseContent = responseResult.Content.ReadAsStringAsync().Result;
             reponse.Headers = responseResult.Headers;
-            reponse.Result = responseContent;
+            reponse.Result = responseResult.Content.ReadAsStringAsync().Result;
             return reponse;
         }
         /// <summary>
