@@ -22,8 +22,7 @@ namespace ALMERO.SDK.Ambry
         {
             _port = 80;
             var url = GetUrlPath(request.GetPath());
-            var result = request.Excete(url);
-            return result;
+            return request.Excete(url);
         }
 
         /// <summary>
@@ -33,8 +32,7 @@ namespace ALMERO.SDK.Ambry
         /// <returns></returns>
         private string GetUrlPath(string path)
         {
-            var result = $"{_domain}/{path}";
-            return result;
+            return $"{_domain}/{path}";
         }
        
     }

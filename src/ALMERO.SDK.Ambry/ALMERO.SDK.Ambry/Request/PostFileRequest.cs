@@ -47,7 +47,7 @@ namespace ALMERO.SDK.Ambry.Request
         private Dictionary<string, string> GenerateHeaders()
         {
             Dictionary<string, string> headers = new Dictionary<string, string>();
-            headers.Add(Headers.BLOB_SIZE, FileContent.Length.ToString() ?? "");
+            headers.Add(Headers.BLOB_SIZE, FileContent.Length.ToString());
             headers.Add(Headers.SERVICE_ID, "ambry-client");
             headers.Add(Headers.AMBRY_CONTENT_TYPE, FileType);
             return headers;
