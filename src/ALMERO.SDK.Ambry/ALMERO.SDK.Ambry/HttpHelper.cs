@@ -35,12 +35,12 @@ namespace ALMERO.SDK.Ambry
         /// <summary>
         /// 读取文件流请求
         /// </summary>
-        /// <param name="postUrl"></param>
+        /// <param name="url"></param>
         /// <returns></returns>
-        public static HttpFileReponse GetFileRequest(string postUrl)
+        public static HttpFileReponse GetFileRequest(string url)
         {
             HttpFileReponse reponse = new HttpFileReponse();
-            var responseResult = client.GetAsync(postUrl).Result;
+            var responseResult = client.GetAsync(url).Result;
             if (!responseResult.IsSuccessStatusCode)
             {
                 throw new Exception("获取OSS失败");
@@ -56,10 +56,10 @@ namespace ALMERO.SDK.Ambry
             return reponse;
         }
 
-        public static HttpReponse GetRequest(string postUrl)
+        public static HttpReponse GetRequest(string url)
         {
             HttpReponse reponse = new HttpReponse();
-            var responseResult = client.GetAsync(postUrl).Result;
+            var responseResult = client.GetAsync(url).Result;
             if (!responseResult.IsSuccessStatusCode)
             {
                 throw new Exception("获取OSS失败");
